@@ -12,7 +12,7 @@ namespace DataProvider
         public static int GetCount()
         {
             string strSql = "SELECT COUNT(ID) FROM MYSTOCK ; ";
-            int count = (int)DatabaseProvider.baseProvider.ExecuteScalar(strSql);
+            int count = Convert.ToInt32(DatabaseProvider.baseProvider.ExecuteScalar(strSql));
             return count;
         }
 
@@ -32,7 +32,7 @@ namespace DataProvider
             DataSet ds = DatabaseProvider.baseProvider.ExecuteDataSet(strSql, paras);
             if (ds.Tables[0].Rows.Count == 1)
             {
-                return ConvertHelper.EntryFromRow<MyStock>(ds.Tables[0].Rows[0]);
+                return GetEntryFromRow(ds.Tables[0].Rows[0]);
             }
             return null;
         }
@@ -112,7 +112,7 @@ namespace DataProvider
             // 名称
             if (!string.IsNullOrWhiteSpace(filter.GoodsName))
             {
-                where += " AND (idx LIKE @GoodsName )";
+                where += " AND (GOODS_ID LIKE @GoodsName )";
                 string like = "%" + filter.GoodsName + "%";
                 System.Data.SQLite.SQLiteParameter myParameter = new System.Data.SQLite.SQLiteParameter("@GoodsName", like);
                 parasNew.Add(myParameter);
@@ -143,7 +143,7 @@ namespace DataProvider
 
             if (filter.Begin != new DateTime(1, 1, 1) && filter.End != new DateTime(1, 1, 1))
             {
-                where += " AND STARTTIME > @Begin AND STARTTIME < @End ";
+                where += " AND USETIME > @Begin AND USETIME < @End ";
                 System.Data.SQLite.SQLiteParameter myParameter_Begin = new System.Data.SQLite.SQLiteParameter("@Begin", filter.Begin.ToString("yyyy-MM-dd 00:00:00"));
                 parasNew.Add(myParameter_Begin);
 
@@ -179,7 +179,7 @@ namespace DataProvider
 
                 if (col.Contains("COUNT") && dr["COUNT"] != DBNull.Value)
                 {
-                    model.Count = (decimal)dr["COUNT"];
+                    model.Count = Convert.ToDecimal(dr["COUNT"]);
                 }
 
                 if (col.Contains("PRICE") && dr["PRICE"] != DBNull.Value)
@@ -221,6 +221,7 @@ namespace DataProvider
             DataWapper w = new DataWapper();
 
             w.myStock = entry;
+            w.action = DataAction.Insert;
 
             DatabaseProvider.baseProvider.ExecuteNonQuery(w);
 
@@ -233,6 +234,7 @@ namespace DataProvider
             DataWapper w = new DataWapper();
 
             w.myStock = entry;
+            w.action = DataAction.Update;
 
             DatabaseProvider.baseProvider.ExecuteNonQuery(w);
             return true;
@@ -243,6 +245,7 @@ namespace DataProvider
             DataWapper w = new DataWapper();
 
             w.myStock = entry;
+            w.action = DataAction.Delete;
 
             DatabaseProvider.baseProvider.ExecuteNonQuery(w);
             return true;
@@ -259,7 +262,7 @@ namespace DataProvider
         public static int GetCount()
         {
             string strSql = "SELECT COUNT(ID) FROM MYGOODS ; ";
-            int count = (int)DatabaseProvider.baseProvider.ExecuteScalar(strSql);
+            int count = Convert.ToInt32(DatabaseProvider.baseProvider.ExecuteScalar(strSql));
             return count;
         }
 
@@ -274,12 +277,12 @@ namespace DataProvider
 
             ApplyFilter(filter, out where, out paras);
 
-            string strSql = "SELECT * FROM MYGOODS " + where + "Limit 0,1 ; ";
+            string strSql = "SELECT * FROM MYGOODS T " + where + " Limit 0,1 ; ";
 
             DataSet ds = DatabaseProvider.baseProvider.ExecuteDataSet(strSql, paras);
             if (ds.Tables[0].Rows.Count == 1)
             {
-                return ConvertHelper.EntryFromRow<MyGoods>(ds.Tables[0].Rows[0]);
+                return GetEntryFromRow(ds.Tables[0].Rows[0]);
             }
             return null;
         }
@@ -325,10 +328,10 @@ namespace DataProvider
 
             where = " WHERE (1=1) ";
            
-            if (!string.IsNullOrWhiteSpace(filter.ID))
+            if (!string.IsNullOrWhiteSpace(filter.Id))
             {
-                where += " AND ID = @ID";
-                System.Data.SQLite.SQLiteParameter myParameter = new System.Data.SQLite.SQLiteParameter("@ID", filter.ID);
+                where += " AND T.ID = @ID";
+                System.Data.SQLite.SQLiteParameter myParameter = new System.Data.SQLite.SQLiteParameter("@ID", filter.Id);
                 parasNew.Add(myParameter);
             }
 
@@ -353,17 +356,17 @@ namespace DataProvider
                 parasNew.Add(myParameter);
             }
 
-            if (!string.IsNullOrWhiteSpace(filter.Type_ID))
+            if (filter.Cate != null && !string.IsNullOrWhiteSpace(filter.Cate.Id))
             {
                 where += " AND TYPE_ID = @Type_ID";
-                System.Data.SQLite.SQLiteParameter myParameter = new System.Data.SQLite.SQLiteParameter("@Type_ID", filter.Type_ID);
+                System.Data.SQLite.SQLiteParameter myParameter = new System.Data.SQLite.SQLiteParameter("@Type_ID", filter.Cate.Id);
                 parasNew.Add(myParameter);
             }
 
-            if (!string.IsNullOrWhiteSpace(filter.Message))
+            if (!string.IsNullOrWhiteSpace(filter.Remark))
             {
                 where += " AND MESSAGE = @Message";
-                System.Data.SQLite.SQLiteParameter myParameter = new System.Data.SQLite.SQLiteParameter("@Message", filter.Message);
+                System.Data.SQLite.SQLiteParameter myParameter = new System.Data.SQLite.SQLiteParameter("@Message", filter.Remark);
                 parasNew.Add(myParameter);
             }
 
@@ -377,10 +380,10 @@ namespace DataProvider
 
             where = " WHERE (1=1) ";
 
-            if (!string.IsNullOrWhiteSpace(filter.ID))
+            if (!string.IsNullOrWhiteSpace(filter.Id))
             {
                 where += " AND T.ID = @ID";
-                System.Data.SQLite.SQLiteParameter myParameter = new System.Data.SQLite.SQLiteParameter("@ID", filter.ID);
+                System.Data.SQLite.SQLiteParameter myParameter = new System.Data.SQLite.SQLiteParameter("@ID", filter.Id);
                 parasNew.Add(myParameter);
             }
 
@@ -405,31 +408,31 @@ namespace DataProvider
                 parasNew.Add(myParameter);
             }
 
-            if (filter.CountMin > 0)
+            if (filter.InventoryCountMin > 0)
             {
                 where += " AND COUNT >= @CountMin";
-                System.Data.SQLite.SQLiteParameter myParameter = new System.Data.SQLite.SQLiteParameter("@CountMin", filter.CountMin);
+                System.Data.SQLite.SQLiteParameter myParameter = new System.Data.SQLite.SQLiteParameter("@CountMin", filter.InventoryCountMin);
                 parasNew.Add(myParameter);
             }
 
-            if (filter.CountMax > 0)
+            if (filter.InventoryCountMax > 0)
             {
                 where += " AND COUNT <= @CountMax";
-                System.Data.SQLite.SQLiteParameter myParameter = new System.Data.SQLite.SQLiteParameter("@CountMax", filter.CountMax);
+                System.Data.SQLite.SQLiteParameter myParameter = new System.Data.SQLite.SQLiteParameter("@CountMax", filter.InventoryCountMax);
                 parasNew.Add(myParameter);
             }
 
-            if (!string.IsNullOrWhiteSpace(filter.Type_ID))
+            if (filter.Cate != null && !string.IsNullOrWhiteSpace(filter.Cate.Id))
             {
                 where += " AND TYPE_ID = @Type_ID";
-                System.Data.SQLite.SQLiteParameter myParameter = new System.Data.SQLite.SQLiteParameter("@Type_ID", filter.Type_ID);
+                System.Data.SQLite.SQLiteParameter myParameter = new System.Data.SQLite.SQLiteParameter("@Type_ID", filter.Cate.Id);
                 parasNew.Add(myParameter);
             }
 
-            if (!string.IsNullOrWhiteSpace(filter._message))
+            if (!string.IsNullOrWhiteSpace(filter.Remark))
             {
                 where += " AND MESSAGE LIKE @_message ";
-                System.Data.SQLite.SQLiteParameter myParameter = new System.Data.SQLite.SQLiteParameter("@_message", "%" + filter._message + "%");
+                System.Data.SQLite.SQLiteParameter myParameter = new System.Data.SQLite.SQLiteParameter("@_message", "%" + filter.Remark + "%");
                 parasNew.Add(myParameter);
             }
 
@@ -507,7 +510,7 @@ namespace DataProvider
 
                 if (col.Contains("ID") && dr["ID"] != DBNull.Value)
                 {
-                    model.ID = (string)dr["ID"];
+                    model.Id = (string)dr["ID"];
                 }
 
                 if (col.Contains("NAME") && dr["NAME"] != DBNull.Value)
@@ -517,22 +520,22 @@ namespace DataProvider
 
                 if (col.Contains("PRICE") && dr["PRICE"] != DBNull.Value)
                 {
-                    model.Price = (decimal)dr["PRICE"];
+                    model.Price = Convert.ToDouble(dr["PRICE"]);
                 }
 
                 if (col.Contains("COUNT") && dr["COUNT"] != DBNull.Value)
                 {
-                    model.Count = (decimal)dr["COUNT"];
+                    model.Count = Convert.ToInt32(dr["COUNT"]);
                 }
 
                 if (col.Contains("TYPE_ID") && dr["TYPE_ID"] != DBNull.Value)
                 {
-                    model.Type_ID = (string)dr["TYPE_ID"];
+                    model.Cate = new MyGoodsCate { Id = (string)dr["TYPE_ID"] };
                 }
 
                 if (col.Contains("MESSAGE") && dr["MESSAGE"] != DBNull.Value)
                 {
-                    model.Message = (string)dr["MESSAGE"];
+                    model.Remark = (string)dr["MESSAGE"];
                 }
 
                 if (col.Contains("orig_ID") && dr["orig_ID"] != DBNull.Value)
@@ -542,17 +545,17 @@ namespace DataProvider
 
                 if (col.Contains("COUNT_LOWLEVELS") && dr["COUNT_LOWLEVELS"] != DBNull.Value)
                 {
-                    model.Count_LowLevels = (decimal)dr["COUNT_LOWLEVELS"];
+                    model.Count_LowLevels = Convert.ToInt32(dr["COUNT_LOWLEVELS"]);
                 }
 
                 if (col.Contains("COUNT_STOCKBORDER") && dr["COUNT_STOCKBORDER"] != DBNull.Value)
                 {
-                    model.Count_StockBorder = (decimal)dr["COUNT_STOCKBORDER"];
+                    model.InventoryMin = Convert.ToInt32(dr["COUNT_STOCKBORDER"]);
                 }
 
                 if (col.Contains("COUNT_INVENTORY") && dr["COUNT_INVENTORY"] != DBNull.Value)
                 {
-                    model.Count_Inventory = (decimal)dr["COUNT_INVENTORY"];
+                    model.Inventory = Convert.ToInt32(dr["COUNT_INVENTORY"]);
                 }
 
 
@@ -569,9 +572,10 @@ namespace DataProvider
         {
 
             DataWapper w = new DataWapper();
-            w.myGoods.Idx = Guid.NewGuid().ToString();
+            w.action = DataAction.Insert;
 
             w.myGoods = entry;
+            w.myGoods.Id = Guid.NewGuid().ToString();
 
             DatabaseProvider.baseProvider.ExecuteNonQuery(w);
 
@@ -584,6 +588,7 @@ namespace DataProvider
             DataWapper w = new DataWapper();
 
             w.myGoods = entry;
+            w.action = DataAction.Update;
 
             DatabaseProvider.baseProvider.ExecuteNonQuery(w);
             return true;
@@ -593,7 +598,8 @@ namespace DataProvider
         {
             DataWapper w = new DataWapper();
 
-            w.myGoods.ID = id;
+            w.myGoods.Id = id;
+            w.action = DataAction.Delete;
 
             DatabaseProvider.baseProvider.ExecuteNonQuery(w);
             return true;
@@ -618,7 +624,7 @@ namespace DataProvider
             // 操作库存和记录
 
             MyGoodsFilter filter_Goods = new MyGoodsFilter();
-            filter_Goods.ID = goodId;
+            filter_Goods.Id = goodId;
             List<MyGoods> listGoods = GetList(filter_Goods);
 
             // update inventory count
@@ -633,7 +639,7 @@ namespace DataProvider
                 model_Stock.Idx = goodId;
                 model_Stock.Date = DateTime.Now;
                 model_Stock.Count = listGoods[0].COUNT_ORDER_REQUIRE;
-                model_Stock.Price = listGoods[0].Price;
+                model_Stock.Price = (decimal)listGoods[0].Price;
 
                 sql[1] = StockManage.GetInsertString(model_Stock);
             }
@@ -652,7 +658,7 @@ namespace DataProvider
             // 操作库存和记录
 
             MyGoodsFilter filter_Goods = new MyGoodsFilter();
-            filter_Goods.ID = goodId;
+            filter_Goods.Id = goodId;
             List<MyGoods> listGoods = GetList(filter_Goods);
 
             // update inventory count
@@ -667,7 +673,7 @@ namespace DataProvider
                 model_Stock.Idx = goodId;
                 model_Stock.Date = DateTime.Now;
                 model_Stock.Count = listGoods[0].COUNT_ORDER_REQUIRE;
-                model_Stock.Price = listGoods[0].Price;
+                model_Stock.Price = (decimal)listGoods[0].Price;
 
                 sql[1] = StockManage.GetInsertString(model_Stock);
             }
@@ -681,7 +687,7 @@ namespace DataProvider
             // 操作库存和记录
 
             MyGoodsFilter filter_Goods = new MyGoodsFilter();
-            filter_Goods.ID = goodId;
+            filter_Goods.Id = goodId;
             List<MyGoods> listGoods = GetList(filter_Goods);
 
 
@@ -697,7 +703,7 @@ namespace DataProvider
                 model_Stock.Idx = goodId;
                 model_Stock.Date = DateTime.Now;
                 model_Stock.Count = listGoods[0].COUNT_ORDER_REQUIRE;
-                model_Stock.Price = listGoods[0].Price;
+                model_Stock.Price = (decimal)listGoods[0].Price;
 
                 sql[1] = StockManage.GetInsertString(model_Stock);
             }
@@ -722,12 +728,12 @@ namespace DataProvider
 
             ApplyFilter(filter, out where, out paras);
 
-            string strSql = "SELECT * FROM MYUSER " + where + "Limit 0,1 ; ";
+            string strSql = "SELECT * FROM MYUSER " + where + " Limit 0,1 ; ";
 
             DataSet ds = DatabaseProvider.baseProvider.ExecuteDataSet(strSql, paras);
             if (ds.Tables[0].Rows.Count == 1)
             {
-                return ConvertHelper.EntryFromRow<MyUser>(ds.Tables[0].Rows[0]);
+                return GetEntryFromRow(ds.Tables[0].Rows[0]);
             }
             return null;
         }
@@ -792,7 +798,7 @@ namespace DataProvider
             if (!string.IsNullOrWhiteSpace(filter.Password))
             {
                 where += " AND PASSWORD = @Password";
-                System.Data.SQLite.SQLiteParameter myParameter = new System.Data.SQLite.SQLiteParameter("@Password", filter.Password);
+                System.Data.SQLite.SQLiteParameter myParameter = new System.Data.SQLite.SQLiteParameter("@Password", SecurityHelper.EncodeBase64(filter.Password));
                 parasNew.Add(myParameter);
             }
 
@@ -838,6 +844,7 @@ namespace DataProvider
             DataWapper w = new DataWapper();
 
             w.myUser = entry;
+            w.action = DataAction.Insert;
 
             DatabaseProvider.baseProvider.ExecuteNonQuery(w);
 
@@ -850,6 +857,7 @@ namespace DataProvider
             DataWapper w = new DataWapper();
 
             w.myUser = entry;
+            w.action = DataAction.Update;
 
             DatabaseProvider.baseProvider.ExecuteNonQuery(w);
             return true;
@@ -860,6 +868,7 @@ namespace DataProvider
             DataWapper w = new DataWapper();
 
             w.myUser = entry;
+            w.action = DataAction.Delete;
 
             DatabaseProvider.baseProvider.ExecuteNonQuery(w);
             return true;

@@ -105,6 +105,17 @@ namespace Entity
 
         public long SumPartsCount { get; set; }
 
+        public int Count { get; set; }
+
+        public string Orig_ID { get; set; }
+
+        public int Count_LowLevels { get; set; }
+
+        /// <summary>
+        /// 要订的数量
+        /// </summary>
+        public int COUNT_ORDER_REQUIRE { get; set; }
+
     }
 
 

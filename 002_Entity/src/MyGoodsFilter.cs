@@ -22,5 +22,15 @@ namespace Entity
             set;
         }
         public int InventoryCountMax { get; set; }
+
+        /// <summary>
+        /// 加在查询条件后的 SQL
+        /// </summary>
+        public string GOODS_ID_FILTER { get; set; }
+
+        /// <summary>
+        /// 大于0时只查低于临界库存的商品
+        /// </summary>
+        public int count_low { get; set; }
     }
 }

@@ -1,0 +1,7 @@
+namespace Entity
+{
+    public class MyGoodsCate
+    {
+        public string Id { get; set; }
+    }
+}
