@@ -54,6 +54,10 @@ namespace DataProvider.Tests
 
             Assert.Equal(new[] { "S1" }, Ids(StockProvider.GetList(new MyStockFilter { ID = "S1" })));
             Assert.Equal(new[] { "S3", "S2" }, Ids(StockProvider.GetList(new MyStockFilter { Begin = new DateTime(2026, 12, 5), End = new DateTime(2026, 12, 9) })));
+
+            // "spnull" finds the records without goods
+            StockProvider.Insert(Stock("S4", "", 2));
+            Assert.Equal(new[] { "S4" }, Ids(StockProvider.GetList(new MyStock { GoodsName = "spnull" })));
         }
     }
 }

@@ -110,7 +110,7 @@ namespace DataProvider
 
 
             // 名称
-            if (!string.IsNullOrWhiteSpace(filter.GoodsName))
+            if (!string.IsNullOrWhiteSpace(filter.GoodsName) && filter.GoodsName != "spnull")
             {
                 where += " AND (GOODS_ID LIKE @GoodsName )";
                 string like = "%" + filter.GoodsName + "%";
