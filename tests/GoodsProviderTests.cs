@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Linq;
@@ -111,6 +112,18 @@ namespace DataProvider.Tests
 
             Assert.Equal(new[] { "Book", "Glue" }, Names(GoodsProvider.SearchInventoryLow()));
             Assert.Single(GoodsProvider.SearchInventoryLow(1));
+        }
+
+        [Fact]
+        public void InventorySqlForMissingGoodsAddsNoStockRecord()
+        {
+            Func<string, string[]>[] builders = { GoodsProvider.GetUpdateInventorySQLByStock, GoodsProvider.GetUpdateInventorySQLBySales, GoodsProvider.GetUpdateInventorySQLByParts };
+            foreach (Func<string, string[]> build in builders)
+            {
+                string[] sql = build("missing");
+                Assert.Contains("WHERE GOODS_ID='missing'", sql[0]);
+                Assert.Null(sql[1]);
+            }
         }
     }
 }

@@ -628,7 +628,7 @@ namespace DataProvider
             List<MyGoods> listGoods = GetList(filter_Goods);
 
             // update inventory count
-            sql[0] = "  UPDATE MYINVENTORY SET COUNT_STOCKS = COUNT_STOCKS + '" + listGoods[0].COUNT_ORDER_REQUIRE + "'  WHERE GOODS_ID='" + (goodId ?? String.Empty).Replace("'", "''") + "' ;";
+            sql[0] = "  UPDATE MYINVENTORY SET COUNT_STOCKS = COUNT_STOCKS + '" + (listGoods == null ? 0 : listGoods[0].COUNT_ORDER_REQUIRE) + "'  WHERE GOODS_ID='" + (goodId ?? String.Empty).Replace("'", "''") + "' ;";
 
             // add stock record 
             if (listGoods != null && listGoods[0].COUNT_ORDER_REQUIRE > 0)
@@ -662,7 +662,7 @@ namespace DataProvider
             List<MyGoods> listGoods = GetList(filter_Goods);
 
             // update inventory count
-            sql[0] = "  UPDATE MYINVENTORY SET COUNT_SALES = COUNT_SALES + '" + listGoods[0].COUNT_ORDER_REQUIRE + "'  WHERE GOODS_ID='" + (goodId ?? String.Empty).Replace("'", "''") + "' ;";
+            sql[0] = "  UPDATE MYINVENTORY SET COUNT_SALES = COUNT_SALES + '" + (listGoods == null ? 0 : listGoods[0].COUNT_ORDER_REQUIRE) + "'  WHERE GOODS_ID='" + (goodId ?? String.Empty).Replace("'", "''") + "' ;";
 
             // add stock record 
             if (listGoods != null && listGoods[0].COUNT_ORDER_REQUIRE > 0)
@@ -692,7 +692,7 @@ namespace DataProvider
 
 
             // update inventory count
-            sql[0] = "  UPDATE MYINVENTORY SET COUNT_PARTS = COUNT_PARTS + '" + listGoods[0].COUNT_ORDER_REQUIRE + "'  WHERE GOODS_ID='" + (goodId ?? String.Empty).Replace("'", "''") + "' ;";
+            sql[0] = "  UPDATE MYINVENTORY SET COUNT_PARTS = COUNT_PARTS + '" + (listGoods == null ? 0 : listGoods[0].COUNT_ORDER_REQUIRE) + "'  WHERE GOODS_ID='" + (goodId ?? String.Empty).Replace("'", "''") + "' ;";
 
             // add stock record 
             if (listGoods != null && listGoods[0].COUNT_ORDER_REQUIRE > 0)
