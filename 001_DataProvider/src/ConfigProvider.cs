@@ -81,7 +81,7 @@ namespace DataProvider
             paras.Add(myParameterKey);
             paras.Add(myParameterValue);
 
-            return DatabaseProvider.baseProvider.ExecuteNonQuery(strSql);
+            return DatabaseProvider.baseProvider.ExecuteNonQuery(strSql, paras);
         }
         #endregion
     }

@@ -76,7 +76,7 @@ namespace Common
             return ExecuteNonQuery(sql, paras);
         }
 
-        private bool ExecuteNonQuery(string sql, List<SQLiteParameter> paras)
+        public bool ExecuteNonQuery(string sql, List<SQLiteParameter> paras)
         {
             using (SQLiteCommand cmd = CreateCommand(sql, paras))
             {
