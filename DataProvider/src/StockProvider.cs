@@ -97,7 +97,7 @@ namespace DataProvider
                 parasNew.Add(myParameter);
             }
 
-            if (filter.Begin != new DateTime(1, 1, 1) && filter.End != new DateTime(1, 1, 1))
+            if (filter.Begin != DateTime.MinValue && filter.End != DateTime.MinValue)
             {
                 where += " AND USETIME > @Begin ";
                 System.Data.SQLite.SQLiteParameter myParameter_Begin = new System.Data.SQLite.SQLiteParameter("@Begin", filter.Begin.ToString("yyyy-MM-dd 00:00:00"));
@@ -141,7 +141,7 @@ namespace DataProvider
                 parasNew.Add(myParameter);
             }
 
-            if (filter.Begin != new DateTime(1, 1, 1) && filter.End != new DateTime(1, 1, 1))
+            if (filter.Begin != DateTime.MinValue && filter.End != DateTime.MinValue)
             {
                 where += " AND USETIME > @Begin AND USETIME < @End ";
                 System.Data.SQLite.SQLiteParameter myParameter_Begin = new System.Data.SQLite.SQLiteParameter("@Begin", filter.Begin.ToString("yyyy-MM-dd 00:00:00"));
