@@ -82,13 +82,9 @@ namespace DataProvider
 
             // 创建数据表
 
-            string createSQLScript = SQLScript.ConfigDatabaseCreate;
+            baseProvider.ExecuteNonQuery(SQLScript.ConfigDatabaseCreate);
 
-            baseProvider.ExecuteNonQuery(createSQLScript);
-
-            string createSQLScript_GoodsType = SQLScript.CreateAndInitBookDatabase;
-
-            baseProvider.ExecuteNonQuery(createSQLScript_GoodsType);
+            baseProvider.ExecuteNonQuery(SQLScript.CreateAndInitBookDatabase);
 
             return dbPath;
         }

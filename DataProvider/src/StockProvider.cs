@@ -12,8 +12,7 @@ namespace DataProvider
         public static int GetCount()
         {
             string strSql = "SELECT COUNT(ID) FROM MYSTOCK ; ";
-            int count = Convert.ToInt32(DatabaseProvider.baseProvider.ExecuteScalar(strSql));
-            return count;
+            return Convert.ToInt32(DatabaseProvider.baseProvider.ExecuteScalar(strSql));
         }
 
         /// <summary>
@@ -75,9 +74,7 @@ namespace DataProvider
                 list = new List<MyStock>();
                 foreach (DataRow dr in ds.Tables[0].Rows)
                 {
-                    MyStock model = GetEntryFromRow(dr);
-
-                    list.Add(model);
+                    list.Add(GetEntryFromRow(dr));
                 }
 
             }
@@ -162,8 +159,7 @@ namespace DataProvider
             if (dr != null && dr.Table != null)
             {
                 MyStock model = new MyStock();
-                DataTable dt = dr.Table;
-                DataColumnCollection col = dt.Columns;
+                DataColumnCollection col = dr.Table.Columns;
 
 
 
@@ -262,8 +258,7 @@ namespace DataProvider
         public static int GetCount()
         {
             string strSql = "SELECT COUNT(ID) FROM MYGOODS ; ";
-            int count = Convert.ToInt32(DatabaseProvider.baseProvider.ExecuteScalar(strSql));
-            return count;
+            return Convert.ToInt32(DatabaseProvider.baseProvider.ExecuteScalar(strSql));
         }
 
         /// <summary>
@@ -480,9 +475,7 @@ namespace DataProvider
                 list = new List<MyGoods>();
                 foreach (DataRow dr in ds.Tables[0].Rows)
                 {
-                    MyGoods model = GetEntryFromRow(dr);
-
-                    list.Add(model);
+                    list.Add(GetEntryFromRow(dr));
                 }
 
             }
@@ -503,8 +496,7 @@ namespace DataProvider
             if (dr != null && dr.Table != null)
             {
                 MyGoods model = new MyGoods();
-                DataTable dt = dr.Table;
-                DataColumnCollection col = dt.Columns;
+                DataColumnCollection col = dr.Table.Columns;
 
 
 
@@ -766,9 +758,7 @@ namespace DataProvider
                 list = new List<MyUser>();
                 foreach (DataRow dr in ds.Tables[0].Rows)
                 {
-                    MyUser model = GetEntryFromRow(dr);
-
-                    list.Add(model);
+                    list.Add(GetEntryFromRow(dr));
                 }
 
             }
@@ -812,8 +802,7 @@ namespace DataProvider
             if (dr != null && dr.Table != null)
             {
                 MyUser model = new MyUser();
-                DataTable dt = dr.Table;
-                DataColumnCollection col = dt.Columns;
+                DataColumnCollection col = dr.Table.Columns;
 
                 if (col.Contains("ID") && dr["ID"] != DBNull.Value)
                 {
