@@ -21,8 +21,8 @@ namespace DataProvider
         /// <param name="filter">Filter.</param>
         public static MyStock GetOne(MyStock filter)
         {
-            List<System.Data.SQLite.SQLiteParameter> paras = new List<System.Data.SQLite.SQLiteParameter>();
-            string where = "WHERE ";
+            List<System.Data.SQLite.SQLiteParameter> paras;
+            string where;
 
             ApplyFilter(filter, out where, out paras);
 
@@ -38,8 +38,8 @@ namespace DataProvider
 
         public static List<MyStock> GetList(MyStock filter, int count = 0)
         {
-            List<System.Data.SQLite.SQLiteParameter> paras = new List<System.Data.SQLite.SQLiteParameter>();
-            string where = "WHERE ";
+            List<System.Data.SQLite.SQLiteParameter> paras;
+            string where;
 
             ApplyFilter(filter, out where, out paras);
 
@@ -48,8 +48,8 @@ namespace DataProvider
 
         public static List<MyStock> GetList(MyStockFilter filter, int count = 0)
         {
-            List<System.Data.SQLite.SQLiteParameter> paras = new List<System.Data.SQLite.SQLiteParameter>();
-            string where = "WHERE ";
+            List<System.Data.SQLite.SQLiteParameter> paras;
+            string where;
 
             ApplyFilter(filter, out where, out paras);
 
@@ -267,8 +267,8 @@ namespace DataProvider
         /// <param name="filter">Filter.</param>
         public static MyGoods GetOne(MyGoods filter)
         {
-            List<System.Data.SQLite.SQLiteParameter> paras = new List<System.Data.SQLite.SQLiteParameter>();
-            string where = "WHERE ";
+            List<System.Data.SQLite.SQLiteParameter> paras;
+            string where;
 
             ApplyFilter(filter, out where, out paras);
 
@@ -299,8 +299,8 @@ namespace DataProvider
 
         public static List<MyGoods> GetList(MyGoods filter, int count = 0)
         {
-            List<System.Data.SQLite.SQLiteParameter> paras = new List<System.Data.SQLite.SQLiteParameter>();
-            string where = "WHERE ";
+            List<System.Data.SQLite.SQLiteParameter> paras;
+            string where;
 
             ApplyFilter(filter, out where, out paras);
 
@@ -309,8 +309,8 @@ namespace DataProvider
 
         public static List<MyGoods> GetList(MyGoodsFilter filter, int count = 0)
         {
-            List<System.Data.SQLite.SQLiteParameter> paras = new List<System.Data.SQLite.SQLiteParameter>();
-            string where = "WHERE ";
+            List<System.Data.SQLite.SQLiteParameter> paras;
+            string where;
 
             ApplyFilter(filter, out where, out paras);
 
@@ -715,8 +715,8 @@ namespace DataProvider
         /// <param name="filter">Filter.</param>
         public static MyUser GetOne(MyUser filter)
         {
-            List<System.Data.SQLite.SQLiteParameter> paras = new List<System.Data.SQLite.SQLiteParameter>();
-            string where = "WHERE ";
+            List<System.Data.SQLite.SQLiteParameter> paras;
+            string where;
 
             ApplyFilter(filter, out where, out paras);
 
@@ -732,8 +732,8 @@ namespace DataProvider
 
         public static List<MyUser> GetList(MyUser filter, int count = 0)
         {
-            List<System.Data.SQLite.SQLiteParameter> paras = new List<System.Data.SQLite.SQLiteParameter>();
-            string where = "WHERE ";
+            List<System.Data.SQLite.SQLiteParameter> paras;
+            string where;
 
             ApplyFilter(filter, out where, out paras);
 
